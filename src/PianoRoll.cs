@@ -629,7 +629,7 @@ namespace HyperVoicing
             AffNomduSon.MouseUp += AffNomduson_MouseUp;
 
             // Tooltips are set last because CCActif[0] to CCActif[6] exist only after the loop has
-            // run. The English list uses "WH" where the list item is "WN".
+            // run.
             if (Operators.CompareString(Langue, "fr", false) == 0)
             {
                 ToolTip1.SetToolTip(BoutonF1_1, "Réduit");
@@ -663,7 +663,7 @@ namespace HyperVoicing
                 ToolTip1.SetToolTip(BoutonF1_1, "Small");
                 ToolTip1.SetToolTip(BoutonF1_2, "Large");
                 ToolTip1.SetToolTip(ListDynF1, "Velocity");
-                ToolTip1.SetToolTip(ListTypNote, "WH: whole HN: half QN: quarter EN: eighth  SN: sixteen");
+                ToolTip1.SetToolTip(ListTypNote, "WN: whole HN: half QN: quarter EN: eighth  SN: sixteen");
                 ToolTip1.SetToolTip(ListMod, "Initial Modulation value");
                 ToolTip1.SetToolTip(CheckAcc, "Chords MIDI Model");
                 ToolTip1.SetToolTip(DebMacroSel, "Start of paste selection");
