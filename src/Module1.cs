@@ -10,8 +10,8 @@ namespace HyperVoicing
         // "fr" gives French labels, any other language English; both come from the UI culture.
         public static string Langue = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
         public static string LangueIHM = Langue;
-        public static object fontMutePiste = new Font("Tahoma", 8f, FontStyle.Bold);
-        public static object fontNomduSon = new Font("Tahoma", 8f, FontStyle.Regular);
+        public static Font fontMutePiste = new Font("Tahoma", 8f, FontStyle.Bold);
+        public static Font fontNomduSon = new Font("Tahoma", 8f, FontStyle.Regular);
 
         [STAThread]
         public static void Main()

@@ -43,7 +43,7 @@ namespace HyperVoicing
                 CheckMute.Text = "TRACK " + Strings.Trim(Conversion.Str(checked(Canal + 1)));
             }
 
-            CheckMute.Font = (Font)Module1.fontMutePiste;
+            CheckMute.Font = Module1.fontMutePiste;
             CheckMute.ForeColor = Color.DarkRed;
             CheckMute.Visible = true;
             CheckMute.Enabled = false;
@@ -603,7 +603,7 @@ namespace HyperVoicing
             // The free text field sits at a fixed place on the second row, no matter how the
             // running position has moved. BringToFront keeps it above overlapping controls.
             NomduSon.Location = new Point(172, 28);
-            NomduSon.Font = (Font)Module1.fontNomduSon;
+            NomduSon.Font = Module1.fontNomduSon;
             NomduSon.Size = new Size(150, 8);
             NomduSon.BackColor = Color.Beige;
             NomduSon.ForeColor = Color.Black;
