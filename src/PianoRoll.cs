@@ -147,25 +147,19 @@ namespace HyperVoicing
             SizeControle.Height = 24;
             Panneau1.Panel1.Controls.Add(ActionsPianoR);
             ActionsPianoR.Size = SizeControle;
-            {
-                var withBlock = ActionsPianoR;
-                // Point is a struct, so changing p leaves PointPositionCtrl where it was. The next
-                // blocks still advance from the unshifted X.
-                Point p = PointPositionCtrl;
-                p.X = checked(p.X + 12);
-                withBlock.Location = p;
-                withBlock.FlatStyle = FlatStyle.Flat;
-                withBlock.FlatAppearance.BorderSize = 1;
-                withBlock.FlatAppearance.BorderColor = Color.Gainsboro;
-                withBlock.Text = "Actions";
-            }
+            // Point is a struct, so changing p leaves PointPositionCtrl where it was. The next
+            // blocks still advance from the unshifted X.
+            Point p = PointPositionCtrl;
+            p.X = checked(p.X + 12);
+            ActionsPianoR.Location = p;
+            ActionsPianoR.FlatStyle = FlatStyle.Flat;
+            ActionsPianoR.FlatAppearance.BorderSize = 1;
+            ActionsPianoR.FlatAppearance.BorderColor = Color.Gainsboro;
+            ActionsPianoR.Text = "Actions";
 
             CadreRadio.Visible = false;
             Panneau1.Panel1.Controls.Add(CadreRadio);
-            {
-                var withBlock1 = Panneau1.Panel1;
-                withBlock1.Controls.Add(LabelPan);
-            }
+            Panneau1.Panel1.Controls.Add(LabelPan);
 
             CadreRadio.Controls.Add(BRadio1);
             CadreRadio.Controls.Add(BRadio2);
@@ -189,49 +183,31 @@ namespace HyperVoicing
             LabelPan.AutoSize = true;
             LabelPan.Location = PointPositionCtrl;
             LabelPan.Visible = false;
-            {
-                // Radio button positions are relative to CadreRadio, not to the panel. The frame
-                // and these buttons start hidden.
-                var withBlock2 = BRadio1;
-                Point p = PointPositionCtrl;
-                p.X = 3;
-                p.Y = 15;
-                withBlock2.Location = p;
-                SizeControle.Height = 20;
-                SizeControle.Width = 30;
-                withBlock2.Size = SizeControle;
-                withBlock2.AutoSize = true;
-                withBlock2.Text = "L";
-            }
+            // Radio button positions are relative to CadreRadio, not to the panel. The frame
+            // and these buttons start hidden.
+            BRadio1.Location = new Point(3, 15);
+            SizeControle.Height = 20;
+            SizeControle.Width = 30;
+            BRadio1.Size = SizeControle;
+            BRadio1.AutoSize = true;
+            BRadio1.Text = "L";
 
-            {
-                var withBlock3 = BRadio2;
-                Point p = PointPositionCtrl;
-                p.X = 40;
-                p.Y = 15;
-                withBlock3.Location = p;
-                SizeControle.Height = 20;
-                SizeControle.Width = 35;
-                withBlock3.Size = SizeControle;
-                withBlock3.AutoSize = true;
-                withBlock3.Text = "C";
-                // Center is the default pan choice; the radio buttons share one frame, so checking
-                // C leaves L and R clear.
-                withBlock3.Checked = true;
-            }
+            BRadio2.Location = new Point(40, 15);
+            SizeControle.Height = 20;
+            SizeControle.Width = 35;
+            BRadio2.Size = SizeControle;
+            BRadio2.AutoSize = true;
+            BRadio2.Text = "C";
+            // Center is the default pan choice; the radio buttons share one frame, so checking
+            // C leaves L and R clear.
+            BRadio2.Checked = true;
 
-            {
-                var withBlock4 = BRadio3;
-                Point p = PointPositionCtrl;
-                p.X = 80;
-                p.Y = 15;
-                withBlock4.Location = p;
-                SizeControle.Height = 20;
-                SizeControle.Width = 35;
-                withBlock4.Size = SizeControle;
-                withBlock4.AutoSize = true;
-                withBlock4.Text = "R";
-            }
+            BRadio3.Location = new Point(80, 15);
+            SizeControle.Height = 20;
+            SizeControle.Width = 35;
+            BRadio3.Size = SizeControle;
+            BRadio3.AutoSize = true;
+            BRadio3.Text = "R";
 
             Panneau1.Panel1.Controls.Add(CheckDrum);
             CheckDrum.AutoSize = true;
