@@ -21,7 +21,6 @@ namespace HyperVoicing
             int Xi;
             Size SizeControle = default;
             Point PointPositionCtrl = default;
-            var fnt8 = new Font("Tahoma", 8f, FontStyle.Regular);
             Panneau1.Panel1.BackColor = CoulBarOut;
             // Top row starts at x=2, y=5. Controls in the second row use y=27 to y=33 under the
             // same running X.
@@ -116,7 +115,7 @@ namespace HyperVoicing
             do
             {
                 ListDynF1.Items.Add(Convert.ToString(Ci));
-                Ci = checked(Ci + -1);
+                Ci = checked(Ci - 1);
             }
             while (Ci >= 0);
 
@@ -406,8 +405,7 @@ namespace HyperVoicing
 
             // The controller group starts from a fixed 800 rather than the running X. X is 800 +
             // (CC50 - 30) - 20, for example 800 with CC50 = 50.
-            int Ci2 = 800;
-            PointPositionCtrl.X = checked(Ci2 + SizeControle.Width - 20);
+            PointPositionCtrl.X = checked(800 + SizeControle.Width - 20);
             PointPositionCtrl.Y = CPAN;
             SizeControle.Width = CPed + 6;
             Panneau1.Panel1.Controls.Add(AffCtrls);
@@ -419,8 +417,7 @@ namespace HyperVoicing
             // second row.
             Xi = PointPositionCtrl.X;
             PointPositionCtrl.X = checked(PointPositionCtrl.X + SizeControle.Width);
-            Point ControlPoint = default;
-            ControlPoint = PointPositionCtrl;
+            Point ControlPoint = PointPositionCtrl;
             int Esp = 45;
             // Stepping back 40 before the loop means the first checkbox lands at the CTRLs X plus
             // CPed + 6 + 5, since each case adds Esp = 45 first.
@@ -496,9 +493,7 @@ namespace HyperVoicing
 
                 // The CC boxes start disabled and unchecked.
                 CCActif[Ci].Enabled = false;
-                // This uses the field this.fnt8, not the local fnt8 declared at the top of the
-                // method.
-                CCActif[Ci].Font = this.fnt8;
+                CCActif[Ci].Font = fnt8;
                 CCActif[Ci].Checked = false;
                 CCActif[Ci].AutoSize = true;
                 Ci = checked(Ci + 1);
