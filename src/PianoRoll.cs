@@ -261,16 +261,16 @@ namespace HyperVoicing
             // Start, end and destination are each limited to 1 through 64, with defaults 1, 2 and
             // 3.
             DebMacroSel.Minimum = 1;
-            DebMacroSel.Maximum = 64L;
-            DebMacroSel.Value = 1L;
+            DebMacroSel.Maximum = 64;
+            DebMacroSel.Value = 1;
 
             TermeMacroSel.Minimum = 1;
-            TermeMacroSel.Maximum = 64L;
-            TermeMacroSel.Value = 2L;
+            TermeMacroSel.Maximum = 64;
+            TermeMacroSel.Value = 2;
 
             DestMacroSel.Minimum = 1;
-            DestMacroSel.Maximum = 64L;
-            DestMacroSel.Value = 3L;
+            DestMacroSel.Maximum = 64;
+            DestMacroSel.Value = 3;
 
             BMacroSel.Text = "OK";
 
@@ -565,9 +565,9 @@ namespace HyperVoicing
             Opacité.Location = PointPositionCtrl;
             Opacité.Enabled = true;
             // Opacity is limited to 60 through 100 and starts at 100. The control is hidden.
-            Opacité.Minimum = 60L;
-            Opacité.Maximum = 100L;
-            Opacité.Value = 100L;
+            Opacité.Minimum = 60;
+            Opacité.Maximum = 100;
+            Opacité.Value = 100;
             Opacité.Visible = false;
 
             Panneau1.Panel1.Controls.Add(NomduSon);
