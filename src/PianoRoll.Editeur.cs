@@ -62,7 +62,7 @@ namespace HyperVoicing
             F1.Controls.Add(Panneau1);
             Panneau1.SplitterDistance = 56;
             Panneau1.Panel2.BackColor = Color.White;
-            Panneau1.Panel2.Paint += Panneau2_Paint;
+            Panneau1.Panel2.Paint += Panneau1_Panel2_Paint;
             Panneau1.Panel2.Resize += (s, e) => Panneau1.Panel2.Invalidate();
             Construction_BarreOutils();
         }
@@ -142,7 +142,7 @@ namespace HyperVoicing
         /// Draws one lane per note of one octave, C at the bottom. While Mode is checked, the lanes
         /// of the major mode on the tonic chosen in ListTonNotes are filled Tan.
         /// </summary>
-        private void Panneau2_Paint(object sender, PaintEventArgs e)
+        private void Panneau1_Panel2_Paint(object sender, PaintEventArgs e)
         {
             int Hauteur = Panneau1.Panel2.ClientSize.Height / 12;
             int Largeur = Panneau1.Panel2.ClientSize.Width;
@@ -165,7 +165,7 @@ namespace HyperVoicing
             AffNomduSon.Visible = Operators.CompareString(NomduSon.Text, "", false) != 0;
         }
 
-        private void AffNomduson_MouseUp(object sender, MouseEventArgs e)
+        private void AffNomduSon_MouseUp(object sender, MouseEventArgs e)
         {
             // Puts the cursor in the free text field, its text selected, to edit the name.
             NomduSon.Focus();

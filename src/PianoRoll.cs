@@ -597,7 +597,7 @@ namespace HyperVoicing
             AffNomduSon.BorderStyle = BorderStyle.FixedSingle;
             // Ci is 7 here, the count of CC checkboxes, after the loop has finished.
             AffNomduSon.Tag = Ci;
-            AffNomduSon.MouseUp += AffNomduson_MouseUp;
+            AffNomduSon.MouseUp += AffNomduSon_MouseUp;
 
             // Tooltips are set last because CCActif[0] to CCActif[6] exist only after the loop has
             // run.
